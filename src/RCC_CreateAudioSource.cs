@@ -51,9 +51,9 @@ public class RCC_CreateAudioSource : MonoBehaviour {
 		if (source == null)
 			return;
 
-		AudioHighPassFilter tmp = source.gameObject.AddComponent<AudioHighPassFilter> ();
-		tmp.cutoffFrequency = freq;
-		tmp.highpassResonanceQ = level;
+		AudioHighPassFilter highPassFilter = source.gameObject.AddComponent<AudioHighPassFilter> ();
+		highPassFilter.cutoffFrequency = freq;
+		highPassFilter.highpassResonanceQ = level;
 
 	}
 
