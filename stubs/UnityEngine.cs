@@ -38,7 +38,7 @@ public class Transform : Component {
 }
 
 public struct Vector3 { public float x, y, z; }
-public struct Quaternion { public float x, y, z, w; }
+public struct Quaternion { }
 
 public class AudioSource : Component {
 	public int priority;
